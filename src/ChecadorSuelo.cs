@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class ChecadorSuelo : MonoBehaviour
+{
+    /// <summary>
+    /// Static, so every instance shares one flag; Player reads it to decide whether a jump is
+    /// allowed.
+    /// </summary>
+    public static bool EstaEnSuelo;
+
+    private void OnTriggerEnter2D(Collider2D collision)
+    {
+        EstaEnSuelo = true;
+    }
+
+    private void OnTriggerExit2D(Collider2D collision)
+    {
+        EstaEnSuelo = false;
+    }
+
+}
