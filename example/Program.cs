@@ -1,6 +1,6 @@
 // Plays the Unity engine's part on stubs/UnityEngine.cs and starts the game. Commands, one a line:
 // step KEYS: a physics step holding any mix of W, A, D (step WD; step for none)
-// ground, air: the ground checker touches, leaves the ground
+// ground, air: the ground checker touches, leaves a collider
 // touch TAG: the player touches a trigger tagged TAG
 // play, options, back: the menu buttons
 // volume V: the master slider moves to V

@@ -6,16 +6,17 @@ public class ChecadorSuelo : MonoBehaviour
     /// Static, so every instance shares one flag; Player reads it to decide whether a jump is
     /// allowed.
     /// </summary>
-    public static bool EstaEnSuelo;
+    public static bool EstaEnSuelo => Suelos > 0;
+    private static int Suelos;
 
     private void OnTriggerEnter2D(Collider2D collision)
     {
-        EstaEnSuelo = true;
+        Suelos++;
     }
 
     private void OnTriggerExit2D(Collider2D collision)
     {
-        EstaEnSuelo = false;
+        Suelos--;
     }
 
 }

@@ -12,7 +12,7 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key) => Held.Contains(key);
     }
 
-    public static class Time { public static float deltaTime => 0.02f; } // the physics step
+    public static class Time { public static float deltaTime => 0.02f; }
 
     public static class Mathf { public static float Log10(float f) => MathF.Log10(f); }
 

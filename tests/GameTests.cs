@@ -16,9 +16,10 @@ public class GameTests
     [Fact]
     public void RunsAndJumpsOnlyFromTheGround()
     {
-        Game.Run("air");
         Assert.StartsWith("x=0.00 vy=0.00 ", Game.Run("step W"));
         Game.Run("ground");
+        Game.Run("ground");
+        Game.Run("air");
         Assert.StartsWith("x=0.10 vy=8.00 triggers=CorrerDerecha,NoCorrerIzquierda ", Game.Run("step WD"));
         Assert.StartsWith("x=0.00 vy=8.00 triggers=NoCorrerDerecha,CorrerIzquierda ", Game.Run("step A"));
     }
